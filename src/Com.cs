@@ -87,7 +87,7 @@ namespace LapCounter
 
         private void OnTick(object sender, System.EventArgs e)
         {            
-            PelrazoDataRec = true;
+            PelrazoFound = true;
         }
 
         /// <summary>

@@ -103,6 +103,11 @@ namespace LapCounter
 
         private void OnMySettings(object sender, EventArgs e)
         {
+            // Settings may have made a new lap source.
+            RaceGlobals.com.LapCompletedEvent -= OnLapCompleted;
+            RaceGlobals.com.LapCompletedEvent += OnLapCompleted;
+            RaceGlobals.com.TickEvent -= OnTickEvent;
+            RaceGlobals.com.TickEvent += OnTickEvent;
             if (MySettings.Setting.Demo)
             {
                 lblDemo.Visible = true;
@@ -576,7 +581,7 @@ namespace LapCounter
         /// two laps read "-2 Laps". With no lap gap, a zero time gap marks the racer as "Leader";
         /// otherwise the time gap is shown. Practice always shows "-".
         /// </summary>
-        private string gap(Racer racer)
+        internal static string gap(Racer racer)
         {
             if (MySettings.RaceType == eRaceType.Practice)
                 return "-";
@@ -1110,7 +1115,9 @@ namespace LapCounter
                 }
             }
             RaceGlobals.myR.Import(filePath);
-          
+            RaceGlobals.myR.Save();
+            myfrmRacer2.Visible = true;
+            myfrmRacer2.updateGridRacers();
         }
 
         private void installUSBDriverToolStripMenuItem_Click(object sender, EventArgs e)
