@@ -4,14 +4,16 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace LapCounter
 {
     /// <summary>
     /// Counts the laps of the lap source while the race is On, ranks the racers, runs the clock
-    /// and the flags, and ends the race by the rules of MySettings.RaceType. Laps arrive off the
-    /// UI thread, so the race state is locked on RaceDB; events are raised outside the lock.
+    /// and the flags, and ends the race by the rules of MySettings.RaceType. Laps and clock ticks
+    /// arrive off the UI thread and are handed to the thread that made the race; the race state
+    /// is locked on RaceDB, and events are raised outside the lock.
     /// </summary>
     public class Race
     {
@@ -32,6 +34,7 @@ namespace LapCounter
         public event EventHandler RaceWhiteFlagEvent;
 
         private readonly System.Timers.Timer clockTimer = new System.Timers.Timer(1000);
+        private readonly SynchronizationContext context = SynchronizationContext.Current;
         private eRaceType raceType = MySettings.RaceType;
         private DateTime raceDate = DateTime.Now;
         private bool whiteFlag;
@@ -101,7 +104,23 @@ namespace LapCounter
             Clock.TicksUp = 0;
         }
 
+        /// <summary>
+        /// Runs the action on the thread that made the race, where it has a message loop.
+        /// </summary>
+        private void Post(Action action)
+        {
+            if (context == null)
+                action();
+            else
+                context.Post(state => action(), null);
+        }
+
         private void OnClockTick(object sender, EventArgs e)
+        {
+            Post(ClockTick);
+        }
+
+        private void ClockTick()
         {
             // A yellow flag (Pause) stops the clock.
             if (RaceMode != eRaceMode.On)
@@ -139,6 +158,11 @@ namespace LapCounter
         }
 
         private void OnLapCompleted(object sender, ComPacketEventArgs e)
+        {
+            Post(() => CountLap(e));
+        }
+
+        private void CountLap(ComPacketEventArgs e)
         {
             if (RaceMode != eRaceMode.On || !decimal.TryParse(e.time, out decimal time))
                 return;

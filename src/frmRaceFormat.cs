@@ -42,7 +42,8 @@ namespace LapCounter
             MySettings.Time = TextHelper.StrToInt(cmbTime.Text.Split(' ')[0]) * 60;
             Settings.SaveAllSettings(Application.ProductName, this);
             RaceFormatEvent?.Invoke(this, EventArgs.Empty);
-            Hide();
+            // Ends ShowDialog, which hides the form.
+            DialogResult = DialogResult.OK;
         }
 
         #region Windows Form Designer generated code
