@@ -132,19 +132,18 @@ namespace LapCounter
             int minutes = TextHelper.StrToInt(RaceGlobals.frmSound.txtRunningOrderEvery.Text);
             lock (RaceDB)
             {
-                if (raceType == eRaceType.Time && Clock.Ticks <= 0)
-                {
-                    if (!checkeredFlag)
-                    {
-                        checkeredFlag = true;
-                        checkered = true;
-                        end = RaceDB.All(racer => racer.finished);
-                    }
-                }
-                else
+                bool timeUp = raceType == eRaceType.Time && Clock.Ticks <= 0;
+                if (!timeUp)
                 {
                     Clock.ticker();
                     runningOrder = RaceGlobals.frmSound.chkRunningOrder.Checked && minutes > 0 && Clock.TicksUp % (minutes * 60) == 0;
+                }
+                // A Time race's clock stops at 0, where the checkered flag falls.
+                if (raceType == eRaceType.Time && Clock.Ticks <= 0 && !checkeredFlag)
+                {
+                    checkeredFlag = true;
+                    checkered = true;
+                    end = RaceDB.All(racer => racer.finished);
                 }
             }
 
