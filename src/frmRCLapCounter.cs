@@ -327,7 +327,9 @@ namespace LapCounter
                                 RaceGlobals.FrmFormula1Start = new frmFormula1Start();
                             RaceGlobals.FrmFormula1Start.ShowDialog();
                         }
-
+                        // Under Mono the keys stay with the closed dialog when the grid had them;
+                        // S and the Keyboard source's digits must reach this window again.
+                        Focus();
                     }
                     
                     // Format and settings stay locked while a race runs and are unlocked again
