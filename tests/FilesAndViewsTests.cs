@@ -25,9 +25,9 @@ namespace LapCounter.Tests
         [Fact]
         public void RaceFilesHoldTheStandingsAndLapsOfTheRace()
         {
+            Race race = RaceOfTwo();
             foreach (string file in Directory.GetFiles(MyFiles.myDataCSVPath).Concat(Directory.GetFiles(MyFiles.myDataPath, "*.txt")))
                 File.Delete(file);
-            Race race = RaceOfTwo();
             race.SaveRaceSummary();
             race.SaveLapTimes();
             race.SaveRaceSummaryCSV();

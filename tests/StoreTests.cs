@@ -12,6 +12,7 @@ namespace LapCounter.Tests
         [Fact]
         public void ImportedRacersAndTheirColoursComeBackAfterARestart()
         {
+            MyFiles.CreateDir();
             string file = Path.GetTempFileName();
             File.WriteAllLines(file, new[] { "John Doe,1001234", "1005678,Jane Roe", "Bob Smith,4321,extra,fields", "no number,here", "1001234,Johnny" });
             Transponder racers = new Transponder();
