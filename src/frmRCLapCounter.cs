@@ -1056,13 +1056,14 @@ namespace LapCounter
         private void ServerToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The 8999 shown here must match the -p argument passed to the server below. The
-            // server is given MyFiles.myDataPath after -r.
+            // server is given MyFiles.myDataPath after -r, quoted for spaces in the path and
+            // without its trailing backslash, which would escape the closing quote.
             toolStripStatusLblIPaddress.Text = web.LocalIP()+":8999";
 
             MessageBox.Show("Experimental server.  Any device such as Android, iPhone, tablet which is on same wifi network can view race data.  Simply enter url 192.168.x.x:xxxx  Click ok to start server, Click Allow when prompted by windows firewall. URL will be displayed at the bottom of the screen. click on LiveRaceData.html for live data. minimize this window");
             Process p = new Process();
             p.StartInfo.FileName = "PelrazoServer.exe";
-            p.StartInfo.Arguments = " -p 8999 -r " + MyFiles.myDataPath;
+            p.StartInfo.Arguments = " -p 8999 -r \"" + MyFiles.myDataPath.TrimEnd('\\') + "\"";
             p.Start();
         }
 
