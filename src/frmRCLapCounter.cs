@@ -1145,7 +1145,12 @@ namespace LapCounter
 
         private void deviceManagerToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("devmgmt.msc");
+            try
+            {
+                Process.Start("devmgmt.msc");
+            }
+            catch
+            { }
         }
 
         private void importRacersFromOldPelrazoIridiumSoftwareToolStripMenuItem_Click(object sender, EventArgs e)
