@@ -35,7 +35,7 @@ namespace LapCounter
 
         private readonly System.Timers.Timer clockTimer = new System.Timers.Timer(1000);
         private readonly SynchronizationContext context = SynchronizationContext.Current;
-        private eRaceType raceType = MySettings.RaceType;
+        private eRaceType raceType;
         private DateTime raceDate = DateTime.Now;
         private bool whiteFlag;
         private bool checkeredFlag;
@@ -413,16 +413,17 @@ namespace LapCounter
             }
             string text = RaceSummary(false);
             PrintDocument document = new PrintDocument();
-            document.PrintPage += (sender, e) => e.Graphics.DrawString(text, new Font("Courier New", 10), Brushes.Black, e.MarginBounds.Location);
+            document.PrintPage += (sender, e) => e.Graphics.DrawString(text, new Font("Courier New", 8), Brushes.Black, e.MarginBounds.Location);
             document.Print();
         }
 
         private string RaceSummary(bool csv)
         {
-            bool timeRace = raceType == eRaceType.Time;
+            // The race format can't change from Start until Reset, so it is the race's own.
+            bool timeRace = MySettings.RaceType == eRaceType.Time;
             List<string[]> rows = new List<string[]>
             {
-                new[] { "Race", raceType.ToString() },
+                new[] { "Race", MySettings.RaceType.ToString() },
                 timeRace ? new[] { "Time", MySettings.Time / 60 + " min" } : new[] { "Laps", MySettings.NumberOfLaps.ToString() },
                 new[] { "Date", raceDate.ToString("yyyy-MM-dd HH:mm") },
                 new[] { "Pos", "Name", "Transponder", "Laps", "Time", "Best", "Median" }
@@ -451,7 +452,7 @@ namespace LapCounter
         {
             return string.Join(Environment.NewLine, rows.Select(row => csv
                 ? string.Join(",", row)
-                : string.Concat(row.Select(field => field.PadRight(14))).TrimEnd())) + Environment.NewLine;
+                : string.Concat(row.Select(field => field.PadRight(12))).TrimEnd())) + Environment.NewLine;
         }
     }
 }
