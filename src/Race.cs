@@ -452,7 +452,7 @@ namespace LapCounter
         {
             return string.Join(Environment.NewLine, rows.Select(row => csv
                 ? string.Join(",", row)
-                : string.Concat(row.Select(field => field.PadRight(12))).TrimEnd())) + Environment.NewLine;
+                : string.Join(" ", row.Select(field => field.PadRight(12))).TrimEnd())) + Environment.NewLine;
         }
     }
 }

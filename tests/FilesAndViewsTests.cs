@@ -42,7 +42,7 @@ namespace LapCounter.Tests
 
             // The text files are named yyMMdd-HHmm like the CSV ones and hold the same rows.
             string text = Path.Combine(MyFiles.myDataPath, Path.GetFileNameWithoutExtension(summary) + ".txt");
-            Assert.Equal("2           Bob         B           1           12.00       11.00       11.00", File.ReadAllLines(text).Last());
+            Assert.Equal("2            Bob          B            1            12.00        11.00        11.00", File.ReadAllLines(text).Last());
             Assert.Equal(2, File.ReadAllLines(Path.ChangeExtension(text, null) + "-laps.txt").Length);
         }
 
