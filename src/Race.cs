@@ -132,8 +132,7 @@ namespace LapCounter
             int minutes = TextHelper.StrToInt(RaceGlobals.frmSound.txtRunningOrderEvery.Text);
             lock (RaceDB)
             {
-                bool timeUp = raceType == eRaceType.Time && Clock.Ticks <= 0;
-                if (!timeUp)
+                if (raceType != eRaceType.Time || Clock.Ticks > 0)
                 {
                     Clock.ticker();
                     runningOrder = RaceGlobals.frmSound.chkRunningOrder.Checked && minutes > 0 && Clock.TicksUp % (minutes * 60) == 0;
