@@ -20,8 +20,9 @@ namespace LapCounter.Tests
 
             // A sound whose file isn't there plays nothing.
             RaceGlobals.EveryLapWav = new Wav("missing.wav");
-            foreach (var box in new[] { sound.chkSEveryLap, sound.chkABest, sound.chkBestLapWithName, sound.chkAPersonalBest,
-                                        sound.chkALapTime, sound.chkANewLeader, sound.chkAPositionChange })
+            var choices = new[] { sound.chkSEveryLap, sound.chkABest, sound.chkBestLapWithName, sound.chkAPersonalBest,
+                                  sound.chkALapTime, sound.chkANewLeader, sound.chkAPositionChange };
+            foreach (var box in choices)
             {
                 box.Checked = true;
             }
@@ -44,8 +45,7 @@ namespace LapCounter.Tests
             }
             finally
             {
-                foreach (var box in new[] { sound.chkSEveryLap, sound.chkABest, sound.chkBestLapWithName, sound.chkAPersonalBest,
-                                            sound.chkALapTime, sound.chkANewLeader, sound.chkAPositionChange })
+                foreach (var box in choices)
                 {
                     box.Checked = false;
                 }
