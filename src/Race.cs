@@ -88,6 +88,8 @@ namespace LapCounter
             if (!ended)
             {
                 ended = true;
+                // The lap that ends the race comes after the clock's last update.
+                RaceUpdatedEvent?.Invoke(this, Clock.TicksToMMSS());
                 RaceEndEvent?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -190,7 +192,6 @@ namespace LapCounter
 
                 racer.Laps.Add(lap);
                 racer.lapNum++;
-                racer.totalLaps++;
                 racer.time = time;
                 racer.lapTime = lap;
                 if (personalBest)
@@ -358,7 +359,6 @@ namespace LapCounter
                 if (racer == null)
                     return;
                 racer.addedLaps += delta;
-                racer.totalLaps += delta;
                 Rank();
             }
             ValidLapEvent?.Invoke(this, racer);

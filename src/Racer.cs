@@ -14,7 +14,10 @@ namespace LapCounter
         public string Name { get; set; }
         public Color textColor { get; set; }
         public int position { get; set; }
-        public int totalLaps { get; set; }
+        /// <summary>
+        /// The laps the grid shows: counted laps plus those added by hand.
+        /// </summary>
+        public int totalLaps => lapNum + addedLaps;
         public int addedLaps { get; set; }
         public int lapNum { get; set; }
         public decimal lapTime { get; set; }

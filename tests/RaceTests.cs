@@ -45,6 +45,22 @@ namespace LapCounter.Tests
         }
 
         [Fact]
+        public void TheLapThatEndsTheRaceReachesARaceUpdate()
+        {
+            Race race = TestRace.Start(eRaceType.Lap, 1);
+            string standings = null;
+            race.RaceUpdatedEvent += (sender, clock) => standings = string.Join(",", race.RaceDB.Select(racer => racer.Transponder + " " + racer.totalLaps));
+            LapSource decoder = TestRace.Source;
+            decoder.Pass("A", 0);
+            decoder.Pass("B", 1);
+            decoder.Pass("A", 10);
+            decoder.Pass("B", 12);
+
+            Assert.Equal(Race.eRaceMode.Off, race.RaceMode);
+            Assert.Equal("A 1,B 1", standings);
+        }
+
+        [Fact]
         public void LapsCountFromTheSecondCrossingAndShortOnesAreIgnored()
         {
             Race race = TestRace.Start(eRaceType.Practice);
