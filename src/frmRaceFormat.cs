@@ -46,6 +46,13 @@ namespace LapCounter
             DialogResult = DialogResult.OK;
         }
 
+        private void frmRaceFormat_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Closed without Save, the saved choices stand, as the label and the race have them;
+            // after Save they are the ones on show.
+            Settings.LoadAllSettings(Application.ProductName, this);
+        }
+
         #region Windows Form Designer generated code
 
         private void InitializeComponent()
@@ -127,6 +134,7 @@ namespace LapCounter
             this.Name = "frmRaceFormat";
             this.Text = "Race Format";
             this.Load += new System.EventHandler(this.frmRaceFormat_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmRaceFormat_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -43,7 +43,8 @@ namespace LapCounter
 
             bool demo = optDemo.Checked && !(RaceGlobals.com is Demo);
             bool keyboard = optKeyboard.Checked && !(RaceGlobals.com is Keyboard);
-            bool pelrazo = optPelrazoHardware.Checked && !(RaceGlobals.com is Com);
+            // The Pelrazo port is reopened on every OK, so a new port or Auto-detect's applies.
+            bool pelrazo = optPelrazoHardware.Checked;
             if (demo || keyboard || pelrazo)
             {
                 RaceGlobals.com.DisconnectEvents();

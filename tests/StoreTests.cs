@@ -84,5 +84,25 @@ namespace LapCounter.Tests
                 Assert.Equal(600, MySettings.Time);
             }
         }
+
+        [Fact]
+        public void RaceFormatClosedWithoutSaveKeepsTheSavedChoices()
+        {
+            using (frmRaceFormat format = new frmRaceFormat())
+            {
+                format.cmbRaceType.SelectedIndex = 1;
+                format.btnSave_Click(format, EventArgs.Empty);
+                format.Shown += (sender, e) =>
+                {
+                    format.cmbRaceType.SelectedIndex = 0;
+                    format.Close();
+                };
+
+                format.ShowDialog();
+
+                Assert.Equal(1, format.cmbRaceType.SelectedIndex);
+                Assert.Equal(eRaceType.Lap, MySettings.RaceType);
+            }
+        }
     }
 }
