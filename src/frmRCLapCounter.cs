@@ -419,6 +419,8 @@ namespace LapCounter
             }
 
             RaceGlobals.frmRaceFormat.ShowDialog();
+            // Under Mono the keys stay with the closed dialog; S and the digits must reach this window.
+            Focus();
         }
 
         private void viewToolStripMenuItem_Click(object sender, EventArgs e)
@@ -768,6 +770,7 @@ namespace LapCounter
         private void optionsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             RaceGlobals.frmOptions.ShowDialog();
+            Focus();
         }
 
         private void button1_Click_3(object sender, EventArgs e)
@@ -877,6 +880,7 @@ namespace LapCounter
                         myfrmLaps[RacerId].SetRacerName(Grid.Rows[e.RowIndex].Cells[(int)eHeader.Name].Value.ToString());
 
                         myfrmLaps[RacerId].Show();
+                        myfrmLaps[RacerId].FormClosed += (s, a) => Focus();
                     }
                 }
                 catch
@@ -1046,6 +1050,7 @@ namespace LapCounter
         private void ViewARaceFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
             OpenFileDialogForm f3=new OpenFileDialogForm(); 
+            f3.FormClosed += (s, a) => Focus();
         }
 
         private void LblClock_Click(object sender, EventArgs e)
@@ -1090,6 +1095,7 @@ namespace LapCounter
         {
             frmLapsAll f = new frmLapsAll();
             f.Show();
+            f.FormClosed += (s, a) => Focus();
         }
 
         private void racersToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -1170,6 +1176,7 @@ namespace LapCounter
         {
             frmDonate f = new frmDonate();
             f.Show();
+            f.FormClosed += (s, a) => Focus();
         }
     }
 }

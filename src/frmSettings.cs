@@ -60,6 +60,7 @@ namespace LapCounter
 
             MySettingsEvent?.Invoke(this, EventArgs.Empty);
             Hide();
+            RaceGlobals.FrmMain.Focus();
         }
 
         #region Windows Form Designer generated code

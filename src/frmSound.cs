@@ -46,6 +46,7 @@ namespace LapCounter
             MySettings.Sound.EveryLap = chkSEveryLap.Checked;
             SoundSetUp(); // updata sound
             Hide();
+            RaceGlobals.FrmMain.Focus();
         }
 
         private void frmSound_Load(object sender, EventArgs e)
@@ -78,6 +79,7 @@ namespace LapCounter
             e.Cancel = true;
             Settings.SaveAllSettings(Application.ProductName, this);
             Hide();
+            RaceGlobals.FrmMain.Focus();
         }
 
         private void chkEveryLap_CheckedChanged(object sender, EventArgs e)

@@ -161,6 +161,7 @@ namespace LapCounter.Winforms
         {
             SaveGridToFile();
             this.Hide();
+            RaceGlobals.FrmMain.Focus();
         }
 
         private void frmRacer2_FormClosing(object sender, FormClosingEventArgs e)
@@ -172,6 +173,7 @@ namespace LapCounter.Winforms
                 SaveGridToFile();
                 e.Cancel = true;
                 this.Hide();
+                RaceGlobals.FrmMain.Focus();
             }
         }
 
