@@ -26,7 +26,6 @@ namespace LapCounter
 
         private void OnValidLap(object sender, Racer racer)
         {
-            MessageBox.Show("Hey New Lap from Sound Form!");
         }
 
         public void SoundSetUp() // updata sound
@@ -58,6 +57,7 @@ namespace LapCounter
             cmbBestLap.Items.AddRange(sounds.Select(filePath => Path.GetFileName(filePath)).ToArray());
             cmbOverallBest.Items.AddRange(sounds.Select(filePath => Path.GetFileName(filePath)).ToArray());
             cmbGo.Items.AddRange(sounds.Select(filePath => Path.GetFileName(filePath)).ToArray());
+            cmbBeep.Items.AddRange(sounds.Select(filePath => Path.GetFileName(filePath)).ToArray());
 
             SoundSetUp();
         }
@@ -74,9 +74,10 @@ namespace LapCounter
 
         private void frmSound_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling keeps this instance alive so it can be shown again with its choices
-            // intact. Settings are saved on every close attempt, not only on OK.
-            e.Cancel = true;
+            // Cancelling a user's close keeps this instance alive so it can be shown again with its
+            // choices intact; an application exit or Windows shutdown goes through. Settings are
+            // saved on every close attempt, not only on OK.
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
             Settings.SaveAllSettings(Application.ProductName, this);
             Hide();
             RaceGlobals.FrmMain.Focus();

@@ -1,10 +1,27 @@
 using System;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace LapCounter.Tests
 {
     public class AnnouncerTests
     {
+        [Fact]
+        public void TheSoundWindowOffersTheSoundFilesForEverySound()
+        {
+            TestRace.Start(eRaceType.Practice).End();
+            MyFiles.CopyFiles();
+            using (frmSound sound = new frmSound())
+            {
+                sound.Show();
+                foreach (ComboBox box in new[] { sound.cmbEveryLap, sound.cmbBestLap, sound.cmbOverallBest, sound.cmbGo, sound.cmbBeep })
+                {
+                    Assert.Contains("beep.wav", box.Items.Cast<string>());
+                }
+            }
+        }
+
         [Fact]
         public void TheSoundWindowsChoicesAreSpokenOnEachLap()
         {
