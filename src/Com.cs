@@ -135,6 +135,7 @@ namespace LapCounter
                 return;
             }
 
+            CloseComPort();
             serialPort = new SerialPort();
 
                             
@@ -255,7 +256,7 @@ namespace LapCounter
                                                                            //process the packet
             ComPacketEventArgs newArgs = new ComPacketEventArgs();
 
-            if (splitArray[0] == "@") //start of packet, and is valid data packet
+            if (splitArray[0] == "@" && splitArray.Length >= 6) //start of packet, and is valid data packet
             {                
                 newArgs.packetNum = splitArray[2];
                 newArgs.transponderID = splitArray[3];
