@@ -63,6 +63,7 @@ namespace LapCounter
             decimal test = (decimal)myStopWatch.ElapsedMilliseconds / 1000;
 
             int numberofTransponders = transponders.Count;
+            int t;
 
             // Only the first 10 transponders are simulated; the schedule array holds 20.
             if (numberofTransponders > 10)
@@ -120,6 +121,7 @@ namespace LapCounter
             Array.Clear(demoRandomTime, 0, demoRandomTime.Length);
 
             decimal test = (decimal)myStopWatch.ElapsedMilliseconds / 1000;
+            int t;
             for (t = 0; t < 10; t++)
             {
                 if (test > demoRandomTime[t])

@@ -104,7 +104,7 @@ namespace LapCounter
         }
         public void DisconnectEvents()
         {
-            
+            RaceGlobals.FrmMain.KeyDown -= OnKeyDownEvent;
         }
     }
 }
