@@ -127,7 +127,6 @@ namespace LapCounter.Winforms
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            OptionsChangedEvent();
             int n;
             // Both boxes must be whole numbers or the window stays open; the parsed value itself
             // is discarded.
@@ -137,6 +136,7 @@ namespace LapCounter.Winforms
                                               "Not numeric"));
                 return;
             }
+            OptionsChangedEvent();
             Close();
         }
 
