@@ -31,21 +31,20 @@ namespace LapCounter
 		/// </summary>
 		private void Drawcircle(int x, int y, int width, int height, Color color, bool fill)
 		{
-			Graphics g = this.CreateGraphics();
-
-			Pen p = new Pen(color);
-
-            SolidBrush sb = new SolidBrush(color);
-			
-	        // When fill is false, only a one-pixel outline is drawn.
-	        if(fill)
-	        {
-		        g.FillEllipse(sb, new Rectangle(x, y, width, height));
-	        }
-	        else
-	        {
-		        g.DrawEllipse(p, x, y, width, height);
-	        }
+			using (Graphics g = this.CreateGraphics())
+			using (Pen p = new Pen(color))
+			using (SolidBrush sb = new SolidBrush(color))
+			{
+		        // When fill is false, only a one-pixel outline is drawn.
+		        if(fill)
+		        {
+			        g.FillEllipse(sb, new Rectangle(x, y, width, height));
+		        }
+		        else
+		        {
+			        g.DrawEllipse(p, x, y, width, height);
+		        }
+			}
 		}
 
 		private void Button1_Click(object sender, System.EventArgs e)

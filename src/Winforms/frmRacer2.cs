@@ -210,15 +210,17 @@ namespace LapCounter.Winforms
 
         private Color GetColor()
         {
-            ColorDialog MyDialog = new ColorDialog();
-            MyDialog.AnyColor = true;
-            MyDialog.FullOpen = true;
-            MyDialog.AllowFullOpen = true;
-            MyDialog.ShowHelp = true;
-
-            if (MyDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            using (ColorDialog MyDialog = new ColorDialog())
             {
-                return MyDialog.Color;
+                MyDialog.AnyColor = true;
+                MyDialog.FullOpen = true;
+                MyDialog.AllowFullOpen = true;
+                MyDialog.ShowHelp = true;
+
+                if (MyDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    return MyDialog.Color;
+                }
             }
             // Cancelling the dialog gives white, so it resets the cell rather than keeping the old
             // color.
