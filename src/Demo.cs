@@ -21,7 +21,6 @@ namespace LapCounter
         private Random rand = new Random();
 
         private static decimal[] demoRandomTime = new decimal[20];
-        private static int t;
         private static int x;
 
         int packetnum;
@@ -94,7 +93,6 @@ namespace LapCounter
                     LapCompletedEvent?.Invoke(this, newArgs);// trigger event, and send arguments
                 }
             }
-            t++;
 
         }
 
