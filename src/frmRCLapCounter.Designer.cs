@@ -451,7 +451,7 @@ namespace LapCounter
             this.btnRunningOrder.Text = "Running Order";
             this.toolTip1.SetToolTip(this.btnRunningOrder, "Announce running order over the speakers now");
             this.btnRunningOrder.UseVisualStyleBackColor = true;
-            this.btnRunningOrder.Click += new System.EventHandler(this.button1_Click_2);
+            this.btnRunningOrder.Click += new System.EventHandler(this.btnRunningOrder_Click);
             // 
             // lblDemo
             // 
@@ -489,7 +489,7 @@ namespace LapCounter
             this.btnPause.Text = "Pause";
             this.btnPause.UseVisualStyleBackColor = true;
             this.btnPause.Visible = false;
-            this.btnPause.Click += new System.EventHandler(this.button1_Click_3);
+            this.btnPause.Click += new System.EventHandler(this.btnPause_Click);
             // 
             // timer1
             // 
@@ -539,7 +539,7 @@ namespace LapCounter
             this.Name = "frmRCLapCounter";
             this.ShowIcon = false;
             this.Text = "RC Lap Counter ";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frmRCLapCounter_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmRCLapCounter_KeyDown);
             this.Resize += new System.EventHandler(this.frmRCLapCounter_Resize);
             ((System.ComponentModel.ISupportInitialize)(this.Grid)).EndInit();

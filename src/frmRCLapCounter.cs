@@ -116,7 +116,7 @@ namespace LapCounter
             lblDemo.Visible = false;
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmRCLapCounter_Load(object sender, EventArgs e)
         {
            
             if (RaceGlobals.frmSound.cmbBestLap.Text == "") { }
@@ -762,7 +762,7 @@ namespace LapCounter
             MessageBox.Show("Grid Key Press");
         }
 
-        private void button1_Click_2(object sender, EventArgs e)
+        private void btnRunningOrder_Click(object sender, EventArgs e)
         {
             RaceGlobals.myrace2.AnnounceRunningOrderOnLeadLap();
         }
@@ -773,7 +773,7 @@ namespace LapCounter
             Focus();
         }
 
-        private void button1_Click_3(object sender, EventArgs e)
+        private void btnPause_Click(object sender, EventArgs e)
         {
 
         }

@@ -183,7 +183,7 @@ namespace LapCounter
             this.chkLapTimeWithName.TabIndex = 6;
             this.chkLapTimeWithName.Text = "With Name";
             this.chkLapTimeWithName.UseVisualStyleBackColor = true;
-            this.chkLapTimeWithName.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.chkLapTimeWithName.CheckedChanged += new System.EventHandler(this.chkLapTimeWithName_CheckedChanged);
             // 
             // chkALapTime
             // 
@@ -247,7 +247,7 @@ namespace LapCounter
             this.chkF1.Text = "F1 Count Beep";
             this.toolTip1.SetToolTip(this.chkF1, "Used on Formula 1 start  screen.  Beep with every light.  \r\n Beep.wav sound is recommended.\r\n");
             this.chkF1.UseVisualStyleBackColor = true;
-            this.chkF1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged_1);
+            this.chkF1.CheckedChanged += new System.EventHandler(this.chkF1_CheckedChanged);
             // 
             // cmbGo
             // 

@@ -101,7 +101,7 @@ namespace LapCounter
 
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void chkLapTimeWithName_CheckedChanged(object sender, EventArgs e)
         {
 
         }
@@ -124,7 +124,7 @@ namespace LapCounter
                 RaceGlobals.GoWav.Play();
         }
 
-        private void checkBox1_CheckedChanged_1(object sender, EventArgs e)
+        private void chkF1_CheckedChanged(object sender, EventArgs e)
         {
             if (RaceGlobals.BeepWav != null)
                 RaceGlobals.BeepWav.Play();

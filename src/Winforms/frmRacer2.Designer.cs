@@ -50,7 +50,7 @@ namespace LapCounter.Winforms
             this.btnSave.TabIndex = 1;
             this.btnSave.Text = "Save and Exit";
             this.btnSave.UseVisualStyleBackColor = true;
-            this.btnSave.Click += new System.EventHandler(this.button1_Click);
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // frmRacer2
             // 

@@ -157,7 +157,7 @@ namespace LapCounter.Winforms
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnSave_Click(object sender, EventArgs e)
         {
             SaveGridToFile();
             this.Hide();
