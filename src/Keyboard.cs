@@ -36,15 +36,15 @@ namespace LapCounter
         void OnKeyDownEvent(object sender, KeyEventArgs e)
         {
             int key = -1;
-            // 96–105 are the numeric keypad digits and 48–57 the top-row digits. Both map to 0–9,
-            // and any other key is ignored.
-            if(e.KeyValue >= 96 && e.KeyValue <= 105)
+            // The numeric keypad digits and the top-row digits both map to 0–9, and any other key
+            // is ignored.
+            if(e.KeyValue >= (int)Keys.NumPad0 && e.KeyValue <= (int)Keys.NumPad9)
             {
-                key = e.KeyValue - 96;
+                key = e.KeyValue - (int)Keys.NumPad0;
             }
-            else if(e.KeyValue >= 48 && e.KeyValue <= 57)
+            else if(e.KeyValue >= (int)Keys.D0 && e.KeyValue <= (int)Keys.D9)
             {
-                key = e.KeyValue - 48;
+                key = e.KeyValue - (int)Keys.D0;
             }
 
             if(key >= 0)

@@ -169,10 +169,9 @@ namespace LapCounter
                 lblDemo.Visible = false;
 
             GridHeader();
-            // Starts at LapTime (Lap + 2 = 5) and formats the six columns LapTime through Best (5
-            // to 10). The format only applies to numeric cell values; Lag, Gap and Time receive
-            // strings and show as given.
-            int i = (int)eHeader.Lap + 2;
+            // Formats the six columns LapTime through Best (5 to 10). The format only applies to
+            // numeric cell values; Lag, Gap and Time receive strings and show as given.
+            int i = (int)eHeader.LapTime;
             Grid.Columns[i++].DefaultCellStyle.Format = " 0.00";
             Grid.Columns[i++].DefaultCellStyle.Format = " 0.00";
             Grid.Columns[i++].DefaultCellStyle.Format = " 0.00";
@@ -267,22 +266,21 @@ namespace LapCounter
             string str="";
             string str2;
             str2 = RaceGlobals.frmRaceFormat.cmbRaceType.Text + " ";
-            // Index 0 is practice, 1 a lap race, 2 a timed race and 3 qualifying. Any other index
-            // leaves the label blank.
-            if (RaceGlobals.frmRaceFormat.cmbRaceType.SelectedIndex == 0)
+            // An index that is no race type leaves the label blank.
+            if (RaceGlobals.frmRaceFormat.cmbRaceType.SelectedIndex == (int)eRaceType.Practice)
             {
                 str = "Practice";
             }
-            if (RaceGlobals.frmRaceFormat.cmbRaceType.SelectedIndex == 1)
+            if (RaceGlobals.frmRaceFormat.cmbRaceType.SelectedIndex == (int)eRaceType.Lap)
             {
                 str = RaceGlobals.frmRaceFormat.txtLaps.Text + " " + str2 + " Race";
             }
             
-            if (RaceGlobals.frmRaceFormat.cmbRaceType.SelectedIndex == 3)
+            if (RaceGlobals.frmRaceFormat.cmbRaceType.SelectedIndex == (int)eRaceType.Qualify_Laps)
             {
                 str = RaceGlobals.frmRaceFormat.txtLaps.Text + " Laps Qualifying";
             }
-            if (RaceGlobals.frmRaceFormat.cmbRaceType.SelectedIndex == 2)
+            if (RaceGlobals.frmRaceFormat.cmbRaceType.SelectedIndex == (int)eRaceType.Time)
             {
                 str = "Race " + RaceGlobals.frmRaceFormat.cmbTime.Text;
             }
@@ -311,8 +309,8 @@ namespace LapCounter
             {
                 case eBtnStatus.Start:
 
-                    // Index 0 is practice, which starts at once with no countdown or start lights.
-                    if (RaceGlobals.frmRaceFormat.cmbRaceType.SelectedIndex != 0)
+                    // Practice starts at once with no countdown or start lights.
+                    if (RaceGlobals.frmRaceFormat.cmbRaceType.SelectedIndex != (int)eRaceType.Practice)
                     {
                         if (RaceGlobals.FrmCountDownTimer.IsDisposed)
                             RaceGlobals.FrmCountDownTimer = new frmCountDownTimer();
@@ -809,7 +807,7 @@ namespace LapCounter
             if (e.Button == MouseButtons.Right)     //reset best lap in practice on right click
             {
                 // Right click resets best lap and lap number, and only in practice.
-                if (RaceGlobals.frmRaceFormat.cmbRaceType.SelectedIndex == 0)
+                if (RaceGlobals.frmRaceFormat.cmbRaceType.SelectedIndex == (int)eRaceType.Practice)
                 {
                     try
                     {
@@ -854,7 +852,7 @@ namespace LapCounter
                 {
                     if (e.ColumnIndex == (int)eHeader.Best)    //reset best lap in practice on left click
                     {
-                        if (RaceGlobals.frmRaceFormat.cmbRaceType.SelectedIndex == 0)
+                        if (RaceGlobals.frmRaceFormat.cmbRaceType.SelectedIndex == (int)eRaceType.Practice)
                         {
 
                             int id = int.Parse(Grid.Rows[e.RowIndex].Cells[(int)eHeader.ID].Value.ToString());
@@ -924,15 +922,15 @@ namespace LapCounter
                 return;
             }
             
-            if (RaceGlobals.frmRaceFormat.cmbRaceType.SelectedIndex == 0)   //practice reset racers best lap
+            if (RaceGlobals.frmRaceFormat.cmbRaceType.SelectedIndex == (int)eRaceType.Practice)   //practice reset racers best lap
             {
                 int keyPressed=-1;
-                if (e.KeyValue >= 96 && e.KeyValue <= 105)
-                { keyPressed = e.KeyValue - 96; }
+                if (e.KeyValue >= (int)Keys.NumPad0 && e.KeyValue <= (int)Keys.NumPad9)
+                { keyPressed = e.KeyValue - (int)Keys.NumPad0; }
 
-                if (e.KeyValue >=48 && e.KeyValue <=57)
+                if (e.KeyValue >=(int)Keys.D0 && e.KeyValue <=(int)Keys.D9)
                 {
-                    keyPressed = e.KeyValue - 48;
+                    keyPressed = e.KeyValue - (int)Keys.D0;
                 }
                
             
