@@ -20,7 +20,7 @@ namespace LapCounter
         public static string TicksToMMSS()
         {
             // Ticks is read as seconds. For example, 3725 formats as "1:02:05".
-            TimeSpan t = TimeSpan.FromSeconds((double)Ticks);
+            TimeSpan t = TimeSpan.FromSeconds(Ticks);
 
             return string.Format("{0:D1}:{1:D2}:{2:D2}", t.Hours, t.Minutes, t.Seconds);
         }

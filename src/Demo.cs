@@ -80,11 +80,11 @@ namespace LapCounter
 
                     newArgs.time = demoRandomTime[t].ToString();
 
-                    demoRandomTime[t] += (decimal)rnd.Next(waittime[t], 9500) / 1000.0M;
+                    demoRandomTime[t] += rnd.Next(waittime[t], 9500) / 1000.0M;
 
                     if (rnd.Next(chance[t]) == 1)
                     {
-                        demoRandomTime[t] += (decimal)rnd.Next(1000, 5000) / 1000.0M;
+                        demoRandomTime[t] += rnd.Next(1000, 5000) / 1000.0M;
                     }
                     newArgs.transponderID = RaceGlobals.myR.Transponders[transponders[t]].TransponderNum;
                     newArgs.hits = rnd.Next(1,16).ToString();
@@ -124,7 +124,7 @@ namespace LapCounter
             {
                 if (test > demoRandomTime[t])
                 {
-                    demoRandomTime[t] += (decimal)rand.Next(0, 1000) / 1000.0M;
+                    demoRandomTime[t] += rand.Next(0, 1000) / 1000.0M;
                 }
             }
             // Restarting after the offsets makes the new schedule count from zero.

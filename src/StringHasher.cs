@@ -16,7 +16,7 @@ internal sealed class StringHasher
 			result = 2166136261u;
 			for (int i = 0; i < s.Length; i++)
 			{
-				result = (uint)(((int)s[i] ^ (int)result) * 16777619);
+				result = (uint)((s[i] ^ (int)result) * 16777619);
 			}
 		}
 		return result;

@@ -107,8 +107,7 @@ namespace LapCounter
 				this.Drawcircle(800, 50, 150, 150, Color.Red, true);
                 // Only the wait before green is random. Next excludes its upper bound, so green
                 // comes 1200 to 2499 ms after the fifth lamp.
-                int iTimerInterval = new Random().Next(1200, 2500);
-                tmrFormula1.Interval = iTimerInterval;
+                tmrFormula1.Interval = new Random().Next(1200, 2500);
 				
 			}
 

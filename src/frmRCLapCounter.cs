@@ -424,7 +424,6 @@ namespace LapCounter
         private void viewToolStripMenuItem_Click(object sender, EventArgs e)
         {
             
-            Form form2 = new Form();
             Form form1 = new Form();
             TextBox t=new TextBox();
             form1.Controls.Add(t);
