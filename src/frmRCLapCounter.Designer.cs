@@ -58,8 +58,8 @@ namespace LapCounter
             this.lblDemo = new System.Windows.Forms.Label();
             this.lblRaceType = new System.Windows.Forms.Label();
             this.btnPause = new System.Windows.Forms.Button();
-            this.timer1 = new System.Windows.Forms.Timer(this.components);
-            this.button1 = new System.Windows.Forms.Button();
+            this.tmrTackmateConnected = new System.Windows.Forms.Timer(this.components);
+            this.btnLaps = new System.Windows.Forms.Button();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.donateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.Grid)).BeginInit();
@@ -491,22 +491,22 @@ namespace LapCounter
             this.btnPause.Visible = false;
             this.btnPause.Click += new System.EventHandler(this.btnPause_Click);
             // 
-            // timer1
+            // tmrTackmateConnected
             // 
-            this.timer1.Interval = 10000;
-            this.timer1.Tick += new System.EventHandler(this.tmrTackmateConnected_Tick);
+            this.tmrTackmateConnected.Interval = 10000;
+            this.tmrTackmateConnected.Tick += new System.EventHandler(this.tmrTackmateConnected_Tick);
             // 
-            // button1
+            // btnLaps
             // 
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.button1.Location = new System.Drawing.Point(173, 432);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(106, 37);
-            this.button1.TabIndex = 19;
-            this.button1.Text = "button1";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Visible = false;
-            this.button1.Click += new System.EventHandler(this.btnLaps_Click);
+            this.btnLaps.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnLaps.Location = new System.Drawing.Point(173, 432);
+            this.btnLaps.Name = "btnLaps";
+            this.btnLaps.Size = new System.Drawing.Size(106, 37);
+            this.btnLaps.TabIndex = 19;
+            this.btnLaps.Text = "button1";
+            this.btnLaps.UseVisualStyleBackColor = true;
+            this.btnLaps.Visible = false;
+            this.btnLaps.Click += new System.EventHandler(this.btnLaps_Click);
             // 
             // donateToolStripMenuItem
             // 
@@ -520,7 +520,7 @@ namespace LapCounter
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.SystemColors.Control;
             this.ClientSize = new System.Drawing.Size(964, 505);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnLaps);
             this.Controls.Add(this.btnPause);
             this.Controls.Add(this.lblRaceType);
             this.Controls.Add(this.lblDemo);
@@ -582,12 +582,12 @@ namespace LapCounter
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusWeb;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusHits;
-        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Timer tmrTackmateConnected;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusConnected;
         private System.Windows.Forms.ToolStripMenuItem viewARaceFileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem serverToolStripMenuItem;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLblIPaddress;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnLaps;
         private System.Windows.Forms.ToolStripMenuItem viewToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem racersToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem importRacersToolStripMenuItem;

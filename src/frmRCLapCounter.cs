@@ -137,14 +137,14 @@ namespace LapCounter
             RaceGlobals.frmRaceFormat.RaceFormatEvent+=OnRaceFormat;
             RaceGlobals.frmSound.SoundSetUp();
 
-            timer1.Enabled = true;
+            tmrTackmateConnected.Enabled = true;
 
-            timer1.Enabled = true;
+            tmrTackmateConnected.Enabled = true;
             // The designer sets 10000 ms, but this 6000 ms value is the one that runs. Each tick
             // reads and then clears PelrazoConnected, so every 6 s window needs a fresh decoder
             // tick. A tick at 2 s keeps the 6 s check green; silence until 12 s turns the status
             // to disconnected.
-            timer1.Interval = 6000;
+            tmrTackmateConnected.Interval = 6000;
             PelrazoConnected = false;
             Grid.Refresh();
             // Called before the columns exist; it only sets the grid font, and it needs
