@@ -62,7 +62,6 @@ namespace LapCounter
             decimal test = (decimal)myStopWatch.ElapsedMilliseconds / 1000;
 
             int numberofTransponders = transponders.Count;
-            int t;
 
             // Only the first 10 transponders are simulated; the schedule array holds 20.
             if (numberofTransponders > 10)
@@ -70,7 +69,7 @@ namespace LapCounter
                 numberofTransponders = 10;
             }
 
-            for (t = 0; t < numberofTransponders; t++)
+            for (int t = 0; t < numberofTransponders; t++)
             {
                 // demoRandomTime[t] is the scheduled pass in seconds since the stopwatch started.
                 // The reported time is that scheduled value, not the current time.
@@ -119,8 +118,7 @@ namespace LapCounter
             Array.Clear(demoRandomTime, 0, demoRandomTime.Length);
 
             decimal test = (decimal)myStopWatch.ElapsedMilliseconds / 1000;
-            int t;
-            for (t = 0; t < 10; t++)
+            for (int t = 0; t < 10; t++)
             {
                 if (test > demoRandomTime[t])
                 {
