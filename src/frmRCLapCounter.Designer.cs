@@ -45,7 +45,7 @@ namespace LapCounter
             this.lblMessage = new System.Windows.Forms.Label();
             this.picFlag = new System.Windows.Forms.PictureBox();
             this.statusBar = new System.Windows.Forms.StatusStrip();
-            this.toolStripStatusLabel2 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusTransponder = new System.Windows.Forms.ToolStripStatusLabel();
             this.lblTransponder = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusHits = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusWeb = new System.Windows.Forms.ToolStripStatusLabel();
@@ -345,7 +345,7 @@ namespace LapCounter
             // 
             this.statusBar.ImageScalingSize = new System.Drawing.Size(20, 20);
             this.statusBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripStatusLabel2,
+            this.toolStripStatusTransponder,
             this.lblTransponder,
             this.toolStripStatusHits,
             this.toolStripStatusWeb,
@@ -359,14 +359,14 @@ namespace LapCounter
             this.statusBar.Text = "statusStrip1";
             this.statusBar.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.statusBar_ItemClicked);
             // 
-            // toolStripStatusLabel2
+            // toolStripStatusTransponder
             // 
-            this.toolStripStatusLabel2.AutoToolTip = true;
-            this.toolStripStatusLabel2.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Right;
-            this.toolStripStatusLabel2.Name = "toolStripStatusLabel2";
-            this.toolStripStatusLabel2.Size = new System.Drawing.Size(153, 25);
-            this.toolStripStatusLabel2.Text = "toolStripStatusTransponder";
-            this.toolStripStatusLabel2.ToolTipText = "Displays transponer and number of times sensor detected transponder";
+            this.toolStripStatusTransponder.AutoToolTip = true;
+            this.toolStripStatusTransponder.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Right;
+            this.toolStripStatusTransponder.Name = "toolStripStatusTransponder";
+            this.toolStripStatusTransponder.Size = new System.Drawing.Size(153, 25);
+            this.toolStripStatusTransponder.Text = "toolStripStatusTransponder";
+            this.toolStripStatusTransponder.ToolTipText = "Displays transponer and number of times sensor detected transponder";
             // 
             // lblTransponder
             // 
@@ -580,7 +580,7 @@ namespace LapCounter
         private System.Windows.Forms.Label lblRaceType;
         private System.Windows.Forms.Button btnPause;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusWeb;
-        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusTransponder;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusHits;
         private System.Windows.Forms.Timer tmrTackmateConnected;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusConnected;

@@ -195,7 +195,7 @@ namespace LapCounter
             Grid.Columns[(int)eHeader.Best].FillWeight = 60;
 
             toolStripStatusWeb.Text = "lap-timing.example";
-            toolStripStatusLabel2.Text = "Transponder#";
+            toolStripStatusTransponder.Text = "Transponder#";
 
             HideColumnsByOptions();
         }
