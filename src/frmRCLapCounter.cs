@@ -118,9 +118,6 @@ namespace LapCounter
 
         private void frmRCLapCounter_Load(object sender, EventArgs e)
         {
-           
-            if (RaceGlobals.frmSound.cmbBestLap.Text == "") { }
-
             // Replaces the Race made in the constructor. All race events are wired to this
             // instance, so a later new Race would need the same subscriptions.
             RaceGlobals.myrace2 = new Race();
@@ -136,8 +133,6 @@ namespace LapCounter
             RaceGlobals.com.ResetDecoderClock();
             RaceGlobals.frmRaceFormat.RaceFormatEvent+=OnRaceFormat;
             RaceGlobals.frmSound.SoundSetUp();
-
-            tmrTackmateConnected.Enabled = true;
 
             tmrTackmateConnected.Enabled = true;
             // The designer sets 10000 ms, but this 6000 ms value is the one that runs. Each tick
