@@ -59,7 +59,7 @@ namespace LapCounter
 
             Random rnd = new Random();
 
-            decimal test = (decimal)myStopWatch.ElapsedMilliseconds / 1000;
+            decimal seconds = (decimal)myStopWatch.ElapsedMilliseconds / 1000;
 
             int numberofTransponders = transponders.Count;
 
@@ -73,7 +73,7 @@ namespace LapCounter
             {
                 // demoRandomTime[t] is the scheduled pass in seconds since the stopwatch started.
                 // The reported time is that scheduled value, not the current time.
-                if (test > demoRandomTime[t])
+                if (seconds > demoRandomTime[t])
                 {
                     ComPacketEventArgs newArgs = new ComPacketEventArgs();
 
@@ -117,10 +117,10 @@ namespace LapCounter
             // elapsed. Each gets a 0–1 s start offset so they do not all pass at once.
             Array.Clear(demoRandomTime, 0, demoRandomTime.Length);
 
-            decimal test = (decimal)myStopWatch.ElapsedMilliseconds / 1000;
+            decimal seconds = (decimal)myStopWatch.ElapsedMilliseconds / 1000;
             for (int t = 0; t < 10; t++)
             {
-                if (test > demoRandomTime[t])
+                if (seconds > demoRandomTime[t])
                 {
                     demoRandomTime[t] += rand.Next(0, 1000) / 1000.0M;
                 }

@@ -63,12 +63,12 @@ namespace LapCounter
                 transponders.Add(transponder.Value.TransponderNum);
             }                      
 
-            decimal test = (decimal)myStopWatch.ElapsedMilliseconds / 1000;
+            decimal seconds = (decimal)myStopWatch.ElapsedMilliseconds / 1000;
 
             ComPacketEventArgs newArgs = new ComPacketEventArgs();
 
             // Seconds since start or the last reset, e.g. 12345 ms becomes "12.345".
-            newArgs.time = test.ToString();
+            newArgs.time = seconds.ToString();
 
             // Keys past the number of transponders raise nothing, and the packet number advances
             // only when a lap is raised.

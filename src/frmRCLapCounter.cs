@@ -827,9 +827,9 @@ namespace LapCounter
                         Racer racer = RaceGlobals.myrace2.RaceDB.Find(x => x.ID == id);
                         // If the racer's transponder is not yet in myR, the racer form opens with
                         // that transponder ready to add.
-                        bool test = RaceGlobals.myR.Transponders.ContainsKey(racer.Transponder);
+                        bool known = RaceGlobals.myR.Transponders.ContainsKey(racer.Transponder);
                         myfrmRacer2.Show();
-                        if (!test)
+                        if (!known)
                         {
                             myfrmRacer2.AddNewTransponder(racer.Transponder);
                         }
