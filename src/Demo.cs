@@ -21,7 +21,6 @@ namespace LapCounter
         private Random rand = new Random();
 
         private static decimal[] demoRandomTime = new decimal[20];
-        private static int x;
 
         int packetnum;
 

@@ -15,13 +15,9 @@ namespace LapCounter
         public event EventHandler<ComPacketEventArgs> LapCompletedEvent;
         public event EventHandler<EventArgs> TickEvent;
 
-        static System.Timers.Timer aTimer = new System.Timers.Timer();
-
         private Stopwatch myStopWatch = new Stopwatch();
         private Random rand = new Random();
 
-        private static decimal[] demoRandomTime = new decimal[20];
-        private static int t;
         private List<string> transponders = new List<string>();
         int packetnum;
 
