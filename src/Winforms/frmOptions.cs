@@ -68,12 +68,12 @@ namespace LapCounter.Winforms
                             if (ext != "css" && ext != "html")
                             {
                                 // Don't delete these files as they're stored in the data directory as well
-                                System.IO.FileInfo File = new System.IO.FileInfo(filename);
+                                System.IO.FileInfo file = new System.IO.FileInfo(filename);
                                 // With the default of 300 days, a file created 301 days ago is
                                 // deleted. Creation time is used, not last write.
-                                if (File.CreationTime < DateTime.Now.AddDays(-n))
+                                if (file.CreationTime < DateTime.Now.AddDays(-n))
                                 {
-                                    File.Delete();
+                                    file.Delete();
                                 }
                             }
                         }
@@ -106,10 +106,10 @@ namespace LapCounter.Winforms
                             if (ext !=  "css" && ext !=  "html")
                             {
                                 // Don't delete these files as they're stored in the data directory as well
-                                System.IO.FileInfo File = new System.IO.FileInfo(filename);
-                                if (File.CreationTime < DateTime.Now.AddDays(-n))
+                                System.IO.FileInfo file = new System.IO.FileInfo(filename);
+                                if (file.CreationTime < DateTime.Now.AddDays(-n))
                                 {
-                                    File.Delete();
+                                    file.Delete();
                                 }
                             }
                         }
@@ -132,8 +132,7 @@ namespace LapCounter.Winforms
             // is discarded.
             if (!int.TryParse(txtMin.Text, out n) || !int.TryParse(txtSec.Text, out n))
             {
-                MessageBox.Show(string.Concat("Count Down values "+
-                                              "Not numeric"));
+                MessageBox.Show("Count Down values Not numeric");
                 return;
             }
             OptionsChangedEvent();
