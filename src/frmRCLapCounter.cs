@@ -259,8 +259,8 @@ namespace LapCounter
         private void OnRaceFormat(object sender, EventArgs e)
         {
             string str="";
-            string str2;
-            str2 = RaceGlobals.frmRaceFormat.cmbRaceType.Text + " ";
+            string raceTypeText;
+            raceTypeText = RaceGlobals.frmRaceFormat.cmbRaceType.Text + " ";
             // An index that is no race type leaves the label blank.
             if (RaceGlobals.frmRaceFormat.cmbRaceType.SelectedIndex == (int)eRaceType.Practice)
             {
@@ -268,7 +268,7 @@ namespace LapCounter
             }
             if (RaceGlobals.frmRaceFormat.cmbRaceType.SelectedIndex == (int)eRaceType.Lap)
             {
-                str = RaceGlobals.frmRaceFormat.txtLaps.Text + " " + str2 + " Race";
+                str = RaceGlobals.frmRaceFormat.txtLaps.Text + " " + raceTypeText + " Race";
             }
             
             if (RaceGlobals.frmRaceFormat.cmbRaceType.SelectedIndex == (int)eRaceType.Qualify_Laps)
